@@ -14,7 +14,6 @@ public GameObject cube;
 
 	void Update()
 	{
-        StartCoroutine("FadeOut");
 	}
 
     IEnumerator FadeOut()
