@@ -10,7 +10,7 @@ public class Scene
     public CenterObject center = Add<CenterObject>();
     public CubeFadeAction fade = Add<CubeFadeAction>();
     public TextScript text = Add<TextScript>();
-    public getText log = Add<getText>();
+    public DonChangeText log = Add<DonChangeText>();
 
     static T Add<T>() where T : Component, new() => new GameObject().AddComponent<T>();
 

@@ -32,7 +32,7 @@ public record WaitForSeconds(float seconds);
 
 public class Camera
 {
-    public static Camera current = new();
+    public static Camera main = new();
     public Vector3 ViewportToScreenPoint(Vector3 p) => new(p.x * 1280, p.y * 720, p.z);
 }
 

@@ -30,7 +30,7 @@ public class CenterObject : MonoBehaviour
 
     void UpdateCenterObject()
     {
-        Vector3 screenCenter = Camera.current.ViewportToScreenPoint(new Vector3(0.5f, 0.5f));
+        Vector3 screenCenter = Camera.main.ViewportToScreenPoint(new Vector3(0.5f, 0.5f));
         List<ARRaycastHit> hitResults = new List<ARRaycastHit>();
         arRaycaster.Raycast(screenCenter, hitResults, TrackableType.Planes);
         if (hitResults.Count > 0)

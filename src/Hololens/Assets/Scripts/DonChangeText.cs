@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class getText : MonoBehaviour
+public class DonChangeText : MonoBehaviour
 { 
     public TextMesh DebugText;
     public void ChangeText(string msg)
